@@ -189,8 +189,7 @@ public class PreferencesGetter : MonoBehaviour
     }
 
 	public static void SetNoAds(){
-		
-
-
+		PreferencesGetter.isNoAds = true;
+		PlayerPrefsManager.SetNoAds();
 	}
 }
