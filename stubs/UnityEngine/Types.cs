@@ -28,7 +28,8 @@ namespace UnityEngine
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-        public static bool operator ==(Vector3 a, Vector3 b) { return a.x == b.x && a.y == b.y && a.z == b.z; }
+        /// Approximate, as in Unity: closer than 1e-5 counts as equal.
+        public static bool operator ==(Vector3 a, Vector3 b) { Vector3 d = a - b; return d.x * d.x + d.y * d.y + d.z * d.z < 9.99999944E-11f; }
         public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
         public override bool Equals(object o) { return o is Vector3 v && v == this; }
         public override int GetHashCode() { return (x, y, z).GetHashCode(); }
@@ -305,14 +306,23 @@ namespace UnityEngine
         readonly Dictionary<string, List<KeyValuePair<float, string>>> clips = new Dictionary<string, List<KeyValuePair<float, string>>>();
         List<KeyValuePair<float, string>> entry = new List<KeyValuePair<float, string>>();
 
+        readonly Dictionary<string, bool> showsAfter = new Dictionary<string, bool>();
+
         /// Every trigger set, in order.
         public readonly List<string> triggers = new List<string>();
+
+        /// Whether the animated art shows the object and its children in its current state.
+        public bool shown = true;
 
         public void SetTrigger(string name)
         {
             triggers.Add(name);
+            if (showsAfter.TryGetValue(name, out bool s)) shown = s;
             if (clips.TryGetValue(name, out var clip)) Engine.PlayClip(this, clip);
         }
+
+        /// The host's: the clip of that trigger ends with the object shown, or hidden.
+        public void ShowsAfter(string trigger, bool shown) { showsAfter[trigger] = shown; }
 
         public void AddClip(string trigger, params (float time, string method)[] events)
         {

@@ -1,0 +1,23 @@
+// The build list, in the order the scripts assume, and the objects that every scene needs.
+using UnityEngine;
+
+public static partial class Scenes
+{
+    public static void Register()
+    {
+        Engine.AddScene(0, "splash", Splash);
+        Engine.AddScene(1, "01_tutorial", Tutorial1);
+        Engine.AddScene(2, "02_tutorial", Tutorial2);
+        Engine.AddScene(3, "03_tutorial", Tutorial3);
+        Engine.AddScene(4, "04_tutorial", Tutorial4);
+        Engine.AddScene(5, "05_tutorial", Tutorial5);
+        Engine.AddScene(6, "06_tutorial", Tutorial6);
+        Engine.AddScene(7, "07_tutorial", Tutorial7);
+        Engine.AddScene(8, "00_Main", MainMenu);
+        Engine.AddScene(9, "01a_Play", Play);
+        Engine.AddScene(10, "02_Lose", Lose);
+        Engine.AddScene(11, "01b_Options", Options);
+        Engine.AddScene(12, "01c_Stats", Stats);
+        Engine.AddScene(13, "01d_Credits", Credits);
+    }
+}
