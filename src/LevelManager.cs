@@ -11,15 +11,15 @@ public class LevelManager : MonoBehaviour {
 	static Dictionary<string,int> mo;
 	
 	void Start() {
-		// Only the first scene schedules an automatic move; first-time players go to the next
-		// scene, returning ones to the main scene.
+		// Only the first scene schedules an automatic move; first-time players go to the
+		// tutorial, returning ones to the main scene.
 		if (Application.loadedLevel == 0) {
 			//Only going to splash first time game is played
 			if(PlayerPrefsManager.IsReturningPlayer()){
 				Invoke("LoadMain", autoLoadNextLevelAfter);
 			}else{
 				PlayerPrefsManager.SetReturningPlayer();
-				Invoke("LoadNextLevel", autoLoadNextLevelAfter);
+				Invoke("LoadTutorial", autoLoadNextLevelAfter);
 			}
 		}
 	}
@@ -88,6 +88,10 @@ public class LevelManager : MonoBehaviour {
 		default:
 			break;
 		}
+	}
+
+	public void LoadTutorial() {
+		LoadLevel("01_tutorial");
 	}
 
 	public void LoadLevel1() {

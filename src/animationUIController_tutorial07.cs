@@ -138,6 +138,7 @@ public class animationUIController_tutorial07 : MonoBehaviour {
 	}
 
 	public void LoadScene(){
+		GameAnalyticsSDK.GameAnalytics.NewProgressionEvent (GameAnalyticsSDK.GA_Progression.GAProgressionStatus.GAProgressionStatusComplete, "Tutorial");
 		levelManager.GetComponent<LevelManager>().LoadLevel(GetSceneToLoad());
 	}
 }
