@@ -1,14 +1,20 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 
-/// Starts the game through the host, as a player's launch does, with its own PlayerPrefs file.
+/// Plays the game through the host, as a player does: launches, clicks, swipes and waits.
 static class Player
 {
     public static string PrefsPath = Path.Combine(Path.GetTempPath(), "game-tests.prefs");
 
+    /// A first launch on this device, from the splash or from the scene given.
     public static void FirstLaunch(object scene = null)
     {
         File.Delete(PrefsPath);
+        GooglePlayGames.PlayGamesPlatform.Decline = false;
+        GooglePlayGames.PlayGamesPlatform.Instance.authenticated = false;
         Host.Start(PrefsPath, scene);
     }
 
@@ -16,5 +22,61 @@ static class Player
     {
         Host.Quit();
         Host.Start(PrefsPath, scene);
+    }
+
+    /// A returning player's launch that waits for the main menu.
+    public static void ToMainMenu()
+    {
+        FirstLaunch();
+        Relaunch();
+        Host.Wait(6);
+    }
+
+    /// From the main menu, Play and the first board.
+    public static void ToBoard()
+    {
+        ToMainMenu();
+        Host.Click("ButtonPlay");
+        Host.Wait(2.5f);
+    }
+
+    public static string Text(string name) { return GameObject.Find(name).GetComponent<Text>().text; }
+
+    public static Vector2 TileAt(int gridPos) { return Grid.grid[gridPos].transform.position; }
+
+    /// Swipes the hidden path of the board on screen.
+    public static void SwipePath() { Host.Swipe(Grid.TRACK_POSITION.Select(TileAt).ToArray()); }
+
+    /// Presses and moves through the tiles without releasing.
+    public static void Drag(IEnumerable<int> gridPositions)
+    {
+        foreach (int p in gridPositions)
+        {
+            Input.SetMouse(TileAt(p), true);
+            Engine.Frame();
+        }
+    }
+
+    public static void Release()
+    {
+        Input.SetMouse(Input.mousePosition, false);
+        Engine.Frame();
+    }
+
+    /// Closes the unlocked dialog if it is open, then solves the board.
+    public static void SolveBoard()
+    {
+        if (GameObject.Find("PanelPowerUnLocked") != null)
+        {
+            Host.Click("ButtonContinueUnlocked");
+            Host.Wait(0.5f);
+        }
+        SwipePath();
+        Host.Wait(1.5f);
+    }
+
+    public static void SolveUntil(int target)
+    {
+        while (GameStatus.target < target) SolveBoard();
     }
 }

@@ -61,7 +61,7 @@ public static class Host
         foreach (GameObject go in visible)
         {
             Text text = go.GetComponent<Text>();
-            if (text != null && text.enabled && text.text != "") sb.AppendLine("  text " + go.name + ": " + text.text.Replace("\n", " / "));
+            if (text != null && text.enabled && text.text != "") sb.AppendLine("  text " + Label(go) + ": " + text.text.Replace("\n", " / "));
         }
         foreach (GameObject go in visible)
         {
@@ -73,6 +73,12 @@ public static class Host
         IEnumerable<string> buttons = visible.Where(go => go.GetComponent<Button>() != null && go.GetComponent<Button>().enabled).Select(go => go.name);
         sb.Append("  buttons: " + string.Join(", ", buttons));
         return sb.ToString();
+    }
+
+    /// A button's label is named after its button.
+    static string Label(GameObject go)
+    {
+        return go.name == "Text" && go.transform.parent != null ? go.transform.parent.gameObject.name : go.name;
     }
 
     /// Not hidden by the animated art of the object or of a parent.

@@ -58,8 +58,7 @@ namespace UnityEngine
         /// Forgets every object, timer and scene load, and resets time and input, for a fresh start.
         public static void Reset()
         {
-            foreach (GameObject go in objects) go.destroyed = true;
-            objects.Clear(); timers.Clear(); animationEvents.Clear(); toDestroy.Clear();
+            foreach (GameObject go in objects.ToList()) DestroyNow(go); timers.Clear(); animationEvents.Clear(); toDestroy.Clear();
             pendingLoad = null; LoadedIndex = -1; LoadedName = ""; LevelLoadTime = 0;
             Time.time = 0; Time.deltaTime = 0; Time.timeScale = 1;
             Input.Clear();
