@@ -139,8 +139,9 @@ public class PlayTests
         }
         var bonus = GameObject.FindGameObjectWithTag("Bonus").GetComponent<TimeBonusScript>();
         Assert.Contains(bonus.GetGridPos(), Grid.TRACK_POSITION);
+        Player.Drag(Grid.TRACK_POSITION);
         int seconds = bonus.GetValue(), timeLeft = Timer.timeLeft;
-        Player.SwipePath();
+        Player.Release();
         Host.Wait(1.5f);
         Assert.Equal(timeLeft + seconds + 2, Timer.timeLeft);
         Assert.True(bonus == null);

@@ -45,14 +45,27 @@ static class Player
     public static Vector2 TileAt(int gridPos) { return Grid.grid[gridPos].transform.position; }
 
     /// Swipes the hidden path of the board on screen.
-    public static void SwipePath() { Host.Swipe(Grid.TRACK_POSITION.Select(TileAt).ToArray()); }
+    public static void SwipePath() { SwipePath(Grid.grid, Grid.TRACK_POSITION); }
+
+    public static void SwipePath(List<GameObject> grid, List<int> path)
+    {
+        Host.Swipe(path.Select(p => (Vector2)grid[p].transform.position).ToArray());
+    }
+
+    public static bool Shown(string name)
+    {
+        GameObject go = GameObject.Find(name);
+        return go != null && Host.Shown(go);
+    }
 
     /// Presses and moves through the tiles without releasing.
-    public static void Drag(IEnumerable<int> gridPositions)
+    public static void Drag(IEnumerable<int> gridPositions) { Drag(Grid.grid, gridPositions); }
+
+    public static void Drag(List<GameObject> grid, IEnumerable<int> gridPositions)
     {
         foreach (int p in gridPositions)
         {
-            Input.SetMouse(TileAt(p), true);
+            Input.SetMouse(grid[p].transform.position, true);
             Engine.Frame();
         }
     }

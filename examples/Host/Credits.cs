@@ -19,21 +19,17 @@ public static partial class Scenes
         GameObject container = Make.Obj("Container", null, 540, 960);
         Make.Anim(container);
         Text title = Make.Text("TitleCredits", container, 540, 1650);
-        Text obtavo = Make.Text("LabelObtavo", container, 540, 1450, "Obtavo");
+        Text obtavo = Make.Text("LabelObtavo", container, 540, 1450);
         Button obtavoButton = Make.Button("ButtonObtavo", container, 540, 1370, true, sound.ReproduceSound, links.OpenObtavoTwitter);
-        Text ixmelix = Make.Text("LabelIxmelix", container, 540, 1250, "Ixmelix");
+        Text ixmelix = Make.Text("LabelIxmelix", container, 540, 1250);
         Button ixmelixButton = Make.Button("ButtonIxmelix", container, 540, 1170, true, sound.ReproduceSound, links.OpenIxmelixTwitter);
-        Text jalvizo = Make.Text("LabelJalvizo", container, 540, 1050, "Jalvizo");
+        Text jalvizo = Make.Text("LabelJalvizo", container, 540, 1050);
         Button jalvizoButton = Make.Button("ButtonJalvizo", container, 540, 970, true, sound.ReproduceSound, links.OpenJalvizoTwitter);
         Button web = Make.Button("ButtonWeb", container, 540, 750, true, sound.ReproduceSound, links.OpenWeldarexWWW);
         Make.Button("ButtonFacebook", container, 340, 600, false, sound.ReproduceSound, links.OpenWeldarexFacebook);
         Make.Button("ButtonTwitter", container, 540, 600, false, sound.ReproduceSound, links.OpenWeldarexTwitter);
         Make.Button("ButtonGooglePlus", container, 740, 600, false, sound.ReproduceSound, links.OpenWeldarexGooglePlus);
-        Text copyright = Make.Text("Copyright", container, 540, 300, "© Weldarex");
-        obtavoButton.GetComponentInChildren<Text>().text = "@example_member2";
-        ixmelixButton.GetComponentInChildren<Text>().text = "@example_member1";
-        jalvizoButton.GetComponentInChildren<Text>().text = "@example_member3";
-        web.GetComponentInChildren<Text>().text = "www.example-studio.example";
+        Text copyright = Make.Text("Copyright", container, 540, 300);
         GameObject fade = Make.Image("FadePanel", null, 540, 960, Make.Sprite("fade_panel")).gameObject;
         Make.Anim(fade);
 

@@ -82,7 +82,7 @@ public static class Host
     }
 
     /// Not hidden by the animated art of the object or of a parent.
-    static bool Shown(GameObject go)
+    public static bool Shown(GameObject go)
     {
         for (Transform t = go.transform; t != null; t = t.parent)
         {
