@@ -150,7 +150,10 @@ public class PlayTests
     [Fact]
     public void PowerUpsUnlockAreCollectedAndUsedUpToTheLastTarget()
     {
-        Player.ToBoard();
+        Player.ToMainMenu();
+        PlayerPrefsManager.SetBestTarget(80);
+        Host.Click("ButtonPlay");
+        Host.Wait(2.5f);
         var unlocks = Object.FindObjectOfType<UnlockSpecialBonusHandler>();
         Host.Click("ToolSkip");
         Assert.NotNull(GameObject.Find("PanelPowerLocked"));
@@ -159,11 +162,11 @@ public class PlayTests
         Host.Wait(0.5f);
         Assert.Null(GameObject.Find("PanelPowerLocked"));
 
-        while (!PlayerPrefsManager.GetFreez()) Player.SolveBoard();
+        while (!PlayerPrefsManager.GetFreez() && GameStatus.target < 30) Player.SolveBoard();
         Host.Wait(0.1f);
         Assert.NotNull(GameObject.Find("PanelPowerUnLocked"));
         Player.SolveBoard();
-        Host.Wait(0.3f);
+        Player.CloseDialog();
         Assert.True(unlocks.GetFreezActiveStatus());
         Assert.Equal("tool_freeze_on", GameObject.Find("ToolFreeze").GetComponent<UnityEngine.UI.Image>().sprite.name);
         int timeLeft = Timer.timeLeft;
@@ -175,8 +178,8 @@ public class PlayTests
 
         Player.SolveUntil(30);
         Assert.True(PlayerPrefsManager.GetSkip());
-        Player.SolveBoard();
-        Host.Wait(0.3f);
+        while (!unlocks.GetSkipActiveStatus() && GameStatus.target < 90) Player.SolveBoard();
+        Player.CloseDialog();
         int points = Points.gamePoints, target = GameStatus.target;
         Host.Click("ToolSkip");
         Assert.Equal(target + 1, GameStatus.target);
@@ -185,8 +188,8 @@ public class PlayTests
 
         while (Points.gamePoints < 4000) Player.SolveBoard();
         Assert.True(PlayerPrefsManager.GetMultiply());
-        Player.SolveBoard();
-        Host.Wait(0.3f);
+        while (!unlocks.GetMultiplyActiveStatus() && GameStatus.target < 95) Player.SolveBoard();
+        Player.CloseDialog();
         Host.Click("ToolMultiply");
         points = Points.gamePoints;
         int tiles = Grid.TRACK_POSITION.Count;

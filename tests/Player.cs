@@ -15,6 +15,9 @@ static class Player
         File.Delete(PrefsPath);
         GooglePlayGames.PlayGamesPlatform.Decline = false;
         GooglePlayGames.PlayGamesPlatform.Instance.authenticated = false;
+        Heyzap.HZBannerAd.Destroy();
+        Heyzap.HZIncentivizedAd.Reset();
+        Random.InitState(7);
         Host.Start(PrefsPath, scene);
     }
 
@@ -76,14 +79,17 @@ static class Player
         Engine.Frame();
     }
 
-    /// Closes the unlocked dialog if it is open, then solves the board.
+    /// Closes the unlocked dialog if it is open.
+    public static void CloseDialog()
+    {
+        if (GameObject.Find("PanelPowerUnLocked") == null) return;
+        Host.Click("ButtonContinueUnlocked");
+        Host.Wait(0.5f);
+    }
+
     public static void SolveBoard()
     {
-        if (GameObject.Find("PanelPowerUnLocked") != null)
-        {
-            Host.Click("ButtonContinueUnlocked");
-            Host.Wait(0.5f);
-        }
+        CloseDialog();
         SwipePath();
         Host.Wait(1.5f);
     }
