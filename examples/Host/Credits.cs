@@ -7,15 +7,9 @@ public static partial class Scenes
     static void Credits()
     {
         Boot();
-        GameObject levelManager = Make.Obj("LevelManager");
-        levelManager.AddComponent<LevelManager>();
-        Make.Image("Background", null, 540, 960).gameObject.AddComponent<BackGroundThemeHandler>().spritesBackGround = Make.Themed("background");
-        buttonSoundHandler sound = Make.Obj("ButtonSoundHandler").AddComponent<buttonSoundHandler>();
-        sound.soundButton = Make.Clip("sound_button", 0.3f);
-        sound.soundToggle = Make.Clip("sound_toggle", 0.3f);
+        (GameObject levelManager, buttonSoundHandler sound) = MenuScreen();
         SocialLinks links = Make.Obj("SocialLinks").AddComponent<SocialLinks>();
 
-        // The names and handles are the scene's own texts; no script writes them.
         GameObject container = Make.Obj("Container", null, 540, 960);
         Make.Anim(container);
         Text title = Make.Text("TitleCredits", container, 540, 1650);
@@ -30,15 +24,8 @@ public static partial class Scenes
         Make.Button("ButtonTwitter", container, 540, 600, false, sound.ReproduceSound, links.OpenWeldarexTwitter);
         Make.Button("ButtonGooglePlus", container, 740, 600, false, sound.ReproduceSound, links.OpenWeldarexGooglePlus);
         Text copyright = Make.Text("Copyright", container, 540, 300);
-        GameObject fade = Make.Image("FadePanel", null, 540, 960, Make.Sprite("fade_panel")).gameObject;
-        Make.Anim(fade);
-
-        GameObject ui = Make.Obj("AnimationUIHandler");
-        animationUIController_options options = ui.AddComponent<animationUIController_options>();
-        options.conteiner = container;
-        options.fadePanel = fade;
-        options.levelManager = levelManager;
-        options.timeChangeLevel = 0.5f;
+        animationUIController_options options = OptionsController(container, levelManager);
+        GameObject ui = options.gameObject;
         Button back = Make.Button("BackButton", null, 100, 1820, false, sound.ReproduceSound, () => options.AnimateOutUI("01b_Options"));
 
         CreditsThemeSetter theme = ui.AddComponent<CreditsThemeSetter>();

@@ -7,12 +7,7 @@ public static partial class Scenes
     static void MainMenu()
     {
         Boot();
-        Make.Image("Background", null, 540, 960).gameObject.AddComponent<BackGroundThemeHandler>().spritesBackGround = Make.Themed("background");
-        GameObject levelManager = Make.Obj("LevelManager");
-        levelManager.AddComponent<LevelManager>();
-        buttonSoundHandler sound = Make.Obj("ButtonSoundHandler").AddComponent<buttonSoundHandler>();
-        sound.soundButton = Make.Clip("sound_button", 0.2f);
-        sound.soundToggle = Make.Clip("sound_toggle", 0.2f);
+        (GameObject levelManager, buttonSoundHandler sound) = MenuScreen();
 
         animationUIController_menu ui = Make.Obj("AnimationUIHandler").AddComponent<animationUIController_menu>();
         ui.timeChangeLevel = 1f;

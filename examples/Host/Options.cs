@@ -7,26 +7,14 @@ public static partial class Scenes
     static void Options()
     {
         Boot();
-        GameObject levelManager = Make.Obj("LevelManager");
-        levelManager.AddComponent<LevelManager>();
-        Make.Image("Background", null, 540, 960).gameObject.AddComponent<BackGroundThemeHandler>().spritesBackGround = Make.Themed("background");
-        buttonSoundHandler sound = Make.Obj("ButtonSoundHandler").AddComponent<buttonSoundHandler>();
-        sound.soundButton = Make.Clip("sound_button", 0.3f);
-        sound.soundToggle = Make.Clip("sound_toggle", 0.3f);
+        (GameObject levelManager, buttonSoundHandler sound) = MenuScreen();
 
         GameObject container = Make.Obj("Container", null, 540, 960);
         Make.Anim(container);
         Image logo = Make.Image("Logo", container, 540, 1700);
         Image icon = Make.Image("IconOptions", container, 540, 1550);
-        GameObject fade = Make.Image("FadePanel", null, 540, 960, Make.Sprite("fade_panel")).gameObject;
-        Make.Anim(fade);
-
-        GameObject ui = Make.Obj("AnimationUIHandler");
-        animationUIController_options options = ui.AddComponent<animationUIController_options>();
-        options.conteiner = container;
-        options.fadePanel = fade;
-        options.levelManager = levelManager;
-        options.timeChangeLevel = 0.5f;
+        animationUIController_options options = OptionsController(container, levelManager);
+        GameObject ui = options.gameObject;
 
         Text musicLabel = Make.Text("LabelMusic", container, 300, 1350);
         Button music = Make.Button("ButtonMusic", container, 800, 1350, true);
@@ -77,5 +65,18 @@ public static partial class Scenes
         theme.credits = texts.bt_credits;
         theme.login = texts.bt_gameCenterStatus;
         theme.restore_app_purchase = restore.GetComponentInChildren<Text>();
+    }
+
+    /// The options screens' controller, which the credits screen uses too, with its fade panel.
+    static animationUIController_options OptionsController(GameObject container, GameObject levelManager)
+    {
+        GameObject fade = Make.Image("FadePanel", null, 540, 960, Make.Sprite("fade_panel")).gameObject;
+        Make.Anim(fade);
+        animationUIController_options options = Make.Obj("AnimationUIHandler").AddComponent<animationUIController_options>();
+        options.conteiner = container;
+        options.fadePanel = fade;
+        options.levelManager = levelManager;
+        options.timeChangeLevel = 0.5f;
+        return options;
     }
 }

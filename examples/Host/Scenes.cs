@@ -20,4 +20,16 @@ public static partial class Scenes
         Engine.AddScene(12, "01c_Stats", Stats);
         Engine.AddScene(13, "01d_Credits", Credits);
     }
+
+    /// The level manager, the themed background and the button sounds of every menu screen.
+    static (GameObject levelManager, buttonSoundHandler sound) MenuScreen()
+    {
+        GameObject levelManager = Make.Obj("LevelManager");
+        levelManager.AddComponent<LevelManager>();
+        Make.Image("Background", null, 540, 960).gameObject.AddComponent<BackGroundThemeHandler>().spritesBackGround = Make.Themed("background");
+        buttonSoundHandler sound = Make.Obj("ButtonSoundHandler").AddComponent<buttonSoundHandler>();
+        sound.soundButton = Make.Clip("sound_button", 0.3f);
+        sound.soundToggle = Make.Clip("sound_toggle", 0.3f);
+        return (levelManager, sound);
+    }
 }

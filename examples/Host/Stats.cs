@@ -7,12 +7,7 @@ public static partial class Scenes
     static void Stats()
     {
         Boot();
-        GameObject levelManager = Make.Obj("LevelManager");
-        levelManager.AddComponent<LevelManager>();
-        Make.Image("Background", null, 540, 960).gameObject.AddComponent<BackGroundThemeHandler>().spritesBackGround = Make.Themed("background");
-        buttonSoundHandler sound = Make.Obj("ButtonSoundHandler").AddComponent<buttonSoundHandler>();
-        sound.soundButton = Make.Clip("sound_button", 0.3f);
-        sound.soundToggle = Make.Clip("sound_toggle", 0.3f);
+        (GameObject levelManager, buttonSoundHandler sound) = MenuScreen();
         LeaderBoardAndAchievementShow boards = Make.Obj("LeaderBoardAndAchievementShow").AddComponent<LeaderBoardAndAchievementShow>();
 
         GameObject container = Make.Obj("Container", null, 540, 960);

@@ -5,73 +5,26 @@ using UnityEngine.UI;
 
 public static partial class Scenes
 {
-    static void Tutorial1()
-    {
-        Boot();
-        animationUIController_tutorial01 ui = TutorialMessageScreen();
-        var texts = ui.gameObject.AddComponent<Tutorial01_UI_textSetter>();
-        texts.startTXT = ui.startBT.GetComponentInChildren<Text>();
-        texts.messageTXT = ui.messageTXT.GetComponent<Text>();
-    }
+    static void Tutorial1() { TutorialMessage<Tutorial01_UI_textSetter>(); }
 
     static void Tutorial2()
     {
-        Boot();
-        (GameObject levelManager, Text message) = TutorialBoardScene();
-        var points = Make.Obj("Points").AddComponent<Points_tutorial>();
-        (points.targetText, points.currentCounterText) = TutorialCounterTexts();
-        var grid = Make.Obj("Grid").AddComponent<Grid_tutorial>();
-        grid.t = message;
-        grid.timeChangeScene = 1f;
-        grid.leftColliderBoard = 100;
-        grid.bottomColliderBoard = 100;
-        grid.tileColliderRadius = 160;
-        (grid.tile, grid.connectionPref, grid.connectionPref2, grid.connectionPref3) = BoardPrefabs();
-        grid.levelManager = levelManager;
+        TutorialBoard<Grid_tutorial, Points_tutorial>(100, 100);
         TutorialHand(340, 200, (0f, "SetPause"), (1f, "ShowMessage"), (3f, "RemovePause"));
     }
 
-    static void Tutorial3()
-    {
-        Boot();
-        animationUIController_tutorial01 ui = TutorialMessageScreen();
-        var texts = ui.gameObject.AddComponent<Tutorial03_UI_textSetter>();
-        texts.startTXT = ui.startBT.GetComponentInChildren<Text>();
-        texts.messageTXT = ui.messageTXT.GetComponent<Text>();
-    }
+    static void Tutorial3() { TutorialMessage<Tutorial03_UI_textSetter>(); }
 
     static void Tutorial4()
     {
-        Boot();
-        (GameObject levelManager, Text message) = TutorialBoardScene();
-        var points = Make.Obj("Points").AddComponent<Points_tutorial2>();
-        (points.targetText, points.currentCounterText) = TutorialCounterTexts();
-        var grid = Make.Obj("Grid").AddComponent<Grid_tutorial_2>();
-        grid.t = message;
-        grid.timeChangeScene = 1f;
-        grid.leftColliderBoard = 0;
-        grid.bottomColliderBoard = 0;
-        grid.tileColliderRadius = 160;
-        (grid.tile, grid.connectionPref, grid.connectionPref2, grid.connectionPref3) = BoardPrefabs();
-        grid.levelManager = levelManager;
+        TutorialBoard<Grid_tutorial_2, Points_tutorial2>(0, 0);
         TutorialHand(240, 100, (0f, "SetPause"), (1f, "ShowMessage"), (3f, "RemovePause"));
     }
 
-    static void Tutorial5()
-    {
-        Boot();
-        animationUIController_tutorial01 ui = TutorialMessageScreen();
-        var texts = ui.gameObject.AddComponent<Tutorial05_UI_textSetter>();
-        texts.startTXT = ui.startBT.GetComponentInChildren<Text>();
-        texts.messageTXT = ui.messageTXT.GetComponent<Text>();
-    }
+    static void Tutorial5() { TutorialMessage<Tutorial05_UI_textSetter>(); }
 
     static void Tutorial6()
     {
-        Boot();
-        (GameObject levelManager, Text message) = TutorialBoardScene();
-        var points = Make.Obj("Points").AddComponent<Points_tutorial3>();
-        (points.targetText, points.currentCounterText) = TutorialCounterTexts();
         GameObject timer = Make.Obj("Timer", null, 540, 1700);
         var countdown = timer.AddComponent<Countdown_tutorial>();
         countdown.text = Make.Text("TimerText", timer, 540, 1700);
@@ -79,14 +32,7 @@ public static partial class Scenes
         countdown.timeLeft = 10;
         countdown.timeToChangeScene = 1f;
         countdown.audioClip_warning = Make.Clip("sound_timer_warning", 0.3f);
-        var grid = Make.Obj("Grid").AddComponent<Grid_tutorial_3>();
-        grid.t = message;
-        grid.timeChangeScene = 1f;
-        grid.leftColliderBoard = 0;
-        grid.bottomColliderBoard = 0;
-        grid.tileColliderRadius = 160;
-        (grid.tile, grid.connectionPref, grid.connectionPref2, grid.connectionPref3) = BoardPrefabs();
-        grid.levelManager = levelManager;
+        TutorialBoard<Grid_tutorial_3, Points_tutorial3>(0, 0);
         // The +2 s bonus sits on tile 9 (column 2, row 3) of the board, where Grid_tutorial_3 expects it.
         Bonus("BonusPoints", 210, 370).GetComponent<SpriteRenderer>().sprite = Make.Sprite("bonus_2s");
         TutorialHand(240, 100, (0f, "SetPause"), (1f, "ShowMessage"), (3f, "StartCountDownTimer"), (3f, "RemovePause"));
@@ -120,8 +66,9 @@ public static partial class Scenes
     }
 
     /// Scenes 1, 3 and 5: a message and a button that fades out to the next scene of the build list.
-    static animationUIController_tutorial01 TutorialMessageScreen()
+    static void TutorialMessage<TTexts>() where TTexts : MonoBehaviour
     {
+        Boot();
         GameObject levelManager = Make.Obj("LevelManager");
         levelManager.AddComponent<LevelManager>();
         var ui = Make.Obj("UIController").AddComponent<animationUIController_tutorial01>();
@@ -132,7 +79,9 @@ public static partial class Scenes
         ui.startBT = Make.Button("StartButton", null, 540, 400, true, () => ui.AnimateOutUI("next")).gameObject;
         ui.timeChangeLevel = 1f;
         ui.buttonSound = Make.Clip("sound_button", 0.3f);
-        return ui;
+        dynamic texts = ui.gameObject.AddComponent<TTexts>();
+        texts.startTXT = ui.startBT.GetComponentInChildren<Text>();
+        texts.messageTXT = ui.messageTXT.GetComponent<Text>();
     }
 
     static GameObject TutorialFadePanel()
@@ -149,10 +98,11 @@ public static partial class Scenes
         return message;
     }
 
-    /// The objects that every board scene shares; GameStatus comes before the points object,
-    /// whose Start reads the number words that GameStatus.Start fills in.
-    static (GameObject levelManager, Text message) TutorialBoardScene()
+    /// Scenes 2, 4 and 6: a board of the tutorial grid and its points; GameStatus comes before the
+    /// points object, whose Start reads the number words that GameStatus.Start fills in.
+    static void TutorialBoard<TGrid, TPoints>(float left, float bottom) where TGrid : MonoBehaviour where TPoints : MonoBehaviour
     {
+        Boot();
         Make.Obj("Main Camera", null, 540, 960, "MainCamera").AddComponent<Camera>();
         Make.Obj("GameStatus").AddComponent<GameStatus>();
         GameObject levelManager = Make.Obj("LevelManager");
@@ -160,12 +110,18 @@ public static partial class Scenes
         TutorialFadePanel();
         Make.Obj("SpritesSelector").AddComponent<SpritesHandler>().Fill();
         Make.Obj("TouchHandler").AddComponent<TouchHandler2>();
-        return (levelManager, TutorialMessageText());
-    }
-
-    static (Text target, Text counter) TutorialCounterTexts()
-    {
-        return (Make.Text("TargetText", null, 540, 1250), Make.Text("CounterText", null, 540, 1150));
+        Text message = TutorialMessageText();
+        dynamic points = Make.Obj("Points").AddComponent<TPoints>();
+        points.targetText = Make.Text("TargetText", null, 540, 1250);
+        points.currentCounterText = Make.Text("CounterText", null, 540, 1150);
+        dynamic grid = Make.Obj("Grid").AddComponent<TGrid>();
+        grid.t = message;
+        grid.timeChangeScene = 1f;
+        grid.leftColliderBoard = left;
+        grid.bottomColliderBoard = bottom;
+        grid.tileColliderRadius = TileStep;
+        (grid.tile, grid.connectionPref, grid.connectionPref2, grid.connectionPref3) = BoardPrefabs();
+        grid.levelManager = levelManager;
     }
 
     /// The hand that shows the swipe; its animation pauses the input while it plays.

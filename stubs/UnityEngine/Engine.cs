@@ -77,8 +77,6 @@ namespace UnityEngine
         /// Saves PlayerPrefs to PrefsPath, as the player does when the application quits.
         public static void Quit() { PlayerPrefs.Save(PrefsPath); }
 
-        public static string SceneName(int index) { return FindScene(index).name; }
-
         internal static void RequestLoad(object scene) { pendingLoad = FindScene(scene); }
 
         static Scene FindScene(object scene)

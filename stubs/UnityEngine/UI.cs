@@ -56,11 +56,10 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public string name { get; internal set; }
-        public int buildIndex { get; internal set; }
     }
 
     public static class SceneManager
     {
-        public static Scene GetActiveScene() { return new Scene { name = Engine.LoadedName, buildIndex = Engine.LoadedIndex }; }
+        public static Scene GetActiveScene() { return new Scene { name = Engine.LoadedName }; }
     }
 }
