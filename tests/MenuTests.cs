@@ -144,6 +144,8 @@ public class MenuTests
     [Fact]
     public void ScreensSpeakTheDeviceLanguage()
     {
+        // GameStatus reads the language once a process; the other tests keep the process's first one.
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(GameStatus).TypeHandle);
         string lang = Environment.GetEnvironmentVariable("LANG");
         Environment.SetEnvironmentVariable("LANG", "de_DE.UTF-8");
         try

@@ -9,6 +9,9 @@ static class Player
 {
     public static string PrefsPath = Path.Combine(Path.GetTempPath(), "game-tests.prefs");
 
+    /// The tests' device speaks English unless a test says otherwise.
+    static Player() { System.Environment.SetEnvironmentVariable("LANG", "en_US.UTF-8"); }
+
     /// A first launch on this device, from the splash or from the scene given.
     public static void FirstLaunch(object scene = null)
     {

@@ -58,6 +58,20 @@ public class RulesTests
     }
 
     [Fact]
+    public void ASingleTileOnTheTargetIsTooEasyAndScoresNothing()
+    {
+        Player.ToBoard();
+        Player.Drag(new[] { 0 });
+        Points.currentCalculator = GameStatus.target;
+        UnityEngine.Object.FindObjectOfType<Points>().SetCurrentCounterText(GameStatus.target);
+        Assert.Equal("Too easy!!! :)", Player.Text("CurrentCounterText"));
+        Player.Release();
+        Assert.Equal(1, GameStatus.target);
+        Assert.Equal(0, Points.gamePoints);
+        Assert.False(Grid.grid[0].GetComponent<Tile>().GetIsSelected());
+    }
+
+    [Fact]
     public void APathScoresTilesTimesTargetAndTheMultiplierDoublesOneScoreOnly()
     {
         Player.ToBoard();
