@@ -226,12 +226,14 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in Behaviours().Where(b => b.gameObject.activeInHierarchy)) mb.Send("OnApplicationPause", paused);
         }
 
-        /// Clicks a button: its onClick listeners run if it is active and enabled.
+        /// Clicks a button: its onClick listeners run if it is active and enabled; as in the player, an
+        /// exception is logged and the game goes on.
         public static bool Click(GameObject go)
         {
             UI.Button button = go == null ? null : go.GetComponent<UI.Button>();
             if (button == null || !go.activeInHierarchy || !button.enabled || !button.interactable) return false;
-            button.onClick.Invoke();
+            try { button.onClick.Invoke(); }
+            catch (Exception e) { Errors.Add(e); Console.Error.WriteLine(e); }
             return true;
         }
 
