@@ -167,7 +167,6 @@ namespace UnityEngine
             GameObject copy = new GameObject(name) { tag = tag, active = active };
             copy.transform.position = transform.position;
             copy.transform.rotation = transform.rotation;
-            copy.transform.localScale = transform.localScale;
             if (parent != null) copy.transform.SetParent(parent);
             var map = new Dictionary<Component, Component>();
             foreach (Component c in components)
@@ -220,7 +219,6 @@ namespace UnityEngine
         internal readonly List<Transform> children = new List<Transform>();
         public Vector3 position;
         public Quaternion rotation = Quaternion.identity;
-        public Vector3 localScale = Vector3.one;
         public Transform parent { get; private set; }
 
         internal Transform Root { get { return parent == null ? this : parent.Root; } }

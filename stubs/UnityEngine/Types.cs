@@ -80,8 +80,6 @@ namespace UnityEngine
         public static void InitState(int seed) { generator = new System.Random(seed); }
 
         public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
-
-        public static float Range(float min, float max) { return min + (float)generator.NextDouble() * (max - min); }
     }
 
     public static class Debug
