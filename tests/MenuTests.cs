@@ -27,8 +27,8 @@ public class MenuTests
         Host.Wait(1.5f);
         Assert.Equal("01b_Options", Application.loadedLevelName);
         Host.Key(KeyCode.Escape);
-        Host.Wait(1);
-        Host.Click("ButtonStats");
+        while (Application.loadedLevelName != "00_Main") Engine.Frame();
+        Host.Click("ButtonStats"); // in the first frame after the load
         Host.Wait(1.5f);
         Assert.Equal("01c_Stats", Application.loadedLevelName);
         Host.Click("BackButton");

@@ -30,9 +30,7 @@ public static class Host
     public static bool Click(string name)
     {
         GameObject button = Engine.Objects().FirstOrDefault(go => go.name == name && go.GetComponent<Button>() != null);
-        bool clicked = Engine.Click(button);
-        Engine.Frame();
-        return clicked;
+        return Engine.Click(button);
     }
 
     /// A mouse press on the first point, moves through the others and a release on the last.

@@ -108,7 +108,11 @@ namespace UnityEngine
         static bool Alive(Component c) { return !c.destroyed && !c.gameObject.destroyed; }
 
         /// Runs one frame of FrameStep seconds of game time (scaled by Time.timeScale).
-        public static void Frame()
+        public static void Frame() { Frame(null); }
+
+        /// A frame whose input, if any, reaches the scene after every Start and Update, as the
+        /// player's event system delivers it.
+        static void Frame(Action input)
         {
             Time.deltaTime = FrameStep * Time.timeScale;
             Time.time += Time.deltaTime;
@@ -122,6 +126,7 @@ namespace UnityEngine
             {
                 if (Alive(mb) && mb.started && mb.enabled && mb.gameObject.activeInHierarchy) mb.Send("Update");
             }
+            input?.Invoke();
             RunTimers();
             RunAnimationEvents();
             Render();
@@ -226,9 +231,17 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in Behaviours().Where(b => b.gameObject.activeInHierarchy)) mb.Send("OnApplicationPause", paused);
         }
 
-        /// Clicks a button: its onClick listeners run if it is active and enabled; as in the player, an
-        /// exception is logged and the game goes on.
+        /// Runs a frame that clicks a button: its onClick listeners run if it is active and enabled, so a
+        /// newly loaded scene has run its Start and Update first; as in the player, an exception is
+        /// logged and the game goes on.
         public static bool Click(GameObject go)
+        {
+            bool clicked = false;
+            Frame(() => clicked = Press(go));
+            return clicked;
+        }
+
+        static bool Press(GameObject go)
         {
             UI.Button button = go == null ? null : go.GetComponent<UI.Button>();
             if (button == null || !go.activeInHierarchy || !button.enabled || !button.interactable) return false;
