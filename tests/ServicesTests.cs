@@ -61,7 +61,7 @@ public class ServicesTests
         Assert.Equal(queries + 1, GoogleIAB.Queries.Count);
         Assert.Equal(IAPManager.numberful_skus_array[0], GoogleIAB.Queries.Last());
 
-        Object.FindObjectOfType<animationUIController_options>().OnNoAdsPressed();
+        Assert.True(Host.Click("ButtonFeedback"));
         Assert.Equal(IAPManager.numberful_skus_array[0], GoogleIAB.PurchaseRequests.Last());
         Assert.False(PreferencesGetter.isNoAds);
         Assert.Contains("design:Purchase:RemoveAds:Start", GameAnalytics.Events);
@@ -72,6 +72,11 @@ public class ServicesTests
         Host.Wait(6);
         Assert.Equal("00_Main", Application.loadedLevelName);
         Assert.Null(GameObject.Find("XPromo"));
+        Host.Click("ButtonOptions");
+        Host.Wait(2);
+        Assert.Null(GameObject.Find("ButtonFeedback"));
+        Host.Key(KeyCode.Escape);
+        Host.Wait(1);
         Host.Click("ButtonPlay");
         Host.Wait(2);
         Assert.False(HZBannerAd.Showing);

@@ -26,6 +26,7 @@ public static partial class Scenes
         foreach (Button toggle in new[] { music, sounds, night, services }) toggle.onClick.AddListener(() => sound.ToogleSound(toggle.gameObject));
         Button howToPlay = Make.Button("ButtonHowToPlay", container, 540, 700, true, sound.ReproduceSound, () => options.AnimateOutUI("01_tutorial"));
         Button feedback = Make.Button("ButtonFeedback", container, 540, 580, true, sound.ReproduceSound, () => options.OnNoAdsPressed());
+        Button sendFeedback = Make.Button("ButtonSendFeedback", container, 540, 580, true);
         GameObject iap = Make.Obj("IAPManager");
         iap.AddComponent<IAPManager>();
         iap.AddComponent<GoogleIAPEventListener>();
@@ -55,7 +56,7 @@ public static partial class Scenes
         theme.sprites_iconOption = Make.Themed("icon_options");
         theme.back = back;
         theme.howToPlayBT = howToPlay;
-        theme.feedbackBT = feedback;
+        theme.feedbackBT = sendFeedback;
         theme.rateBT = rate;
         theme.logo = logo;
         theme.icon_option = icon;
