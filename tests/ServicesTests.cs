@@ -120,6 +120,7 @@ public class ServicesTests
         var vintage = camera.AddComponent<VintageFast>();
         technicolor.Exposure = 6;
         vintage.Filter = Vintage.InstragramFilter.Amaro;
+        vintage.Amount = 0.4f;
         Engine.Frame();
 
         Vector4 sharpenParams = (Vector4)sharpen.Material.values["_Params"];
@@ -128,12 +129,15 @@ public class ServicesTests
         Assert.Equal(2f, technicolor.Material.values["_Exposure"]);
         Assert.Equal(0.75f, ((Vector4)technicolor.Material.values["_Balance"]).x);
         Assert.Equal(new Color(0.5f, 0.5f, 0.5f), balance.Material.values["_White"]);
-        Assert.Null(vintage.LookupTexture);
+        Assert.Equal("InstagramFast/Amaro", vintage.LookupTexture.name);
+        Assert.Equal(0.4f, vintage.Material.values["_Amount"]);
 
         sharpen.Material.values.Clear();
         sharpen.Strength = 0;
+        vintage.Filter = Vintage.InstragramFilter.None;
         Engine.Frame();
         Assert.Empty(sharpen.Material.values);
+        Assert.Null(vintage.LookupTexture);
         Assert.Empty(Engine.Errors);
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's value types and services that the scripts call: vectors, colours,
 // time, random numbers, PlayerPrefs, Application, input, 2D physics, camera, audio, animator,
-// sprites, the renderer's textures and materials, resources and the Android bridge.
+// sprites, the renderer's textures and materials, resources (blank placeholders named for their
+// path) and the Android bridge.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -367,10 +368,21 @@ namespace UnityEngine
         public static void Blit(Texture source, RenderTexture dest, Material mat, int pass = -1) { }
     }
 
-    /// The project ships no resources: every load finds nothing.
+    /// The project ships no resource art: a load gives a blank placeholder of the asked type named for
+    /// the path; the same path gives the same object.
     public static class Resources
     {
-        public static T Load<T>(string path) where T : Object { return null; }
+        static readonly Dictionary<(Type, string), Object> loaded = new Dictionary<(Type, string), Object>();
+
+        public static T Load<T>(string path) where T : Object
+        {
+            if (!loaded.TryGetValue((typeof(T), path), out Object o))
+            {
+                loaded[(typeof(T), path)] = o = (T)Activator.CreateInstance(typeof(T), true);
+                o.name = path;
+            }
+            return (T)o;
+        }
     }
 
     /// The Android bridge, answering the package-manager calls that SocialLinks makes from a device
