@@ -160,6 +160,8 @@ public class DialogBoost : MonoBehaviour {
 	public void OnClickBoost(string boost){
 
 		if (clickable) {
+			// One tap a showing: a second one before LoadPlay would add a boost and load play again.
+			clickable = false;
 
 			if(boost.Equals("powerUps")){
 				//analytics

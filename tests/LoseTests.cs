@@ -83,10 +83,12 @@ public class LoseTests
         Assert.True(Player.Shown("DialogBoost"));
         Assert.Null(GameObject.Find("ButtonWatchAdsForBoost"));
         Host.Click("Button90Seconds");
+        Host.Click("ButtonFrom15"); // a second tap before the dialog closes
         Assert.Equal(2, PlayerPrefsManager.GetDailyBoostCounter());
         Host.Wait(1.5f);
         Assert.Equal("01a_Play", Application.loadedLevelName);
         Assert.Equal(90, GameObject.Find("Timer").GetComponent<Countdown>().timeLeft);
+        Assert.Equal(1, GameStatus.target);
         PlayAGame(0);
 
         var used = GameObject.Find("Button90Seconds");
