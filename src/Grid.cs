@@ -1652,10 +1652,13 @@ public class Grid : MonoBehaviour {
 
             int totalTimeBonus = 0;
 
-            // Time bonuses are summed over every tile on the board, not only the selected ones.
+            // Only the selected tiles' time bonuses count: a bonus left aside adds nothing.
             foreach (GameObject val in tileList)
             {
-                totalTimeBonus += val.GetComponent<Tile>().GetBonusTime();
+                if (val.GetComponent<Tile>().GetIsSelected())
+                {
+                    totalTimeBonus += val.GetComponent<Tile>().GetBonusTime();
+                }
             }
 
             if (totalTimeBonus != 0)

@@ -128,9 +128,18 @@ public class PlayTests
     }
 
     [Fact]
-    public void ACollectedTimeBonusAddsItsSeconds()
+    public void ACollectedTimeBonusAddsItsSecondsAndOneLeftAsideNone()
     {
         Player.ToBoard();
+        Player.SolveBoard();
+        int aside = Enumerable.Range(0, 16).First(p => !Grid.TRACK_POSITION.Contains(p));
+        Grid.grid[aside].GetComponent<Tile>().SetBouns(5, "time");
+        Player.Drag(Grid.TRACK_POSITION);
+        int before = Timer.timeLeft;
+        Player.Release();
+        Host.Wait(1.5f);
+        Assert.Equal(before + 2, Timer.timeLeft);
+
         Player.SolveUntil(4);
         while (GameObject.FindGameObjectWithTag("Bonus") == null)
         {
