@@ -48,7 +48,8 @@ public class animationUIController_menu : MonoBehaviour {
 						return;
 				}
 				this.CheckIfConnected ();
-				if (GameObject.Find ("ButtonLogin").activeSelf) {
+				// Find gives null once a first call has hidden the button.
+				if (GameObject.Find ("ButtonLogin") && GameObject.Find ("ButtonLogin").activeSelf) {
 						GameObject.Find ("ButtonLogin").SetActive (false);
 				}
 				this.SetSceneToLoad (sceneToCall);
@@ -107,7 +108,9 @@ public class animationUIController_menu : MonoBehaviour {
 		}
 
 		public static void RemoveButtonLogin() {
-				GameObject.Find ("ButtonLogin").GetComponent<Animator> ().SetTrigger ("login_disappear");
+				if (GameObject.Find ("ButtonLogin")) {
+						GameObject.Find ("ButtonLogin").GetComponent<Animator> ().SetTrigger ("login_disappear");
+				}
 		}
 
 		public static void AppearButtonLogin() {

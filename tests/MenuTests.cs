@@ -35,8 +35,17 @@ public class MenuTests
         Host.Wait(1);
         Host.Click("ButtonPlay");
         Assert.Contains("fade_out", GameObject.Find("FadePanel").GetComponent<Animator>().triggers);
+        Assert.True(Host.Click("ButtonPlay")); // a second tap during the fade
         Host.Wait(1.5f);
         Assert.Equal("01a_Play", Application.loadedLevelName);
+        Assert.Empty(Engine.Errors);
+
+        Player.FirstLaunch();
+        Player.Relaunch();
+        Host.Wait(5);
+        Host.Click("ButtonOptions"); // before the menu's own sign-in has finished
+        Host.Wait(1.5f);
+        Assert.Equal("01b_Options", Application.loadedLevelName);
         Assert.Empty(Engine.Errors);
     }
 
