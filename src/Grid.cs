@@ -347,19 +347,22 @@ public class Grid : MonoBehaviour {
         }
             
 
-        // Every integer falls into one of the branches below, so this value is the one in effect
-        // once Start ends.
+        // Outside debug, every integer falls into one of the branches below, so this value is the
+        // one in effect once Start ends.
         int target = PlayerPrefsManager.GetBestTarget();
-        if (target < 20)
-            this.limitProbabilityTotal = 30;
-        else if (target >= 20 && target < 40)
-            this.limitProbabilityTotal = 33;
-        else if (target >= 40 && target < 60)
-            this.limitProbabilityTotal = 36;
-        else if (target >= 60 && target < 80)
-            this.limitProbabilityTotal = 38;
-        else if (target >= 80)
-            this.limitProbabilityTotal = 40;
+        if (!GameStatus.debug)
+        {
+            if (target < 20)
+                this.limitProbabilityTotal = 30;
+            else if (target >= 20 && target < 40)
+                this.limitProbabilityTotal = 33;
+            else if (target >= 40 && target < 60)
+                this.limitProbabilityTotal = 36;
+            else if (target >= 60 && target < 80)
+                this.limitProbabilityTotal = 38;
+            else if (target >= 80)
+                this.limitProbabilityTotal = 40;
+        }
 
         GameStatus.isTutorial = false;
         VALUES_BONUS_ARRAY = new int[] { 2, 5, 10, 20, 30 }; //bonus time value's range

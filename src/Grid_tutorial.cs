@@ -134,8 +134,7 @@ public class Grid_tutorial : MonoBehaviour
 
 	/// <summary>
 	/// Positive picks draw from index 3 to the end, which gives 1 to 9. Negative picks draw from
-	/// index 0 or 1, because the upper bound of the integer Random.Range is exclusive, so -1 is
-	/// never returned.
+	/// index 0 to 2, -3 to -1; the upper bound of the integer Random.Range is exclusive.
 	/// </summary>
 	public int ChooseValue(bool isPositive)
 	{
@@ -143,7 +142,7 @@ public class Grid_tutorial : MonoBehaviour
 		{
 			return VALUES_ARRAY[Random.Range(3, VALUES_ARRAY.Length)];
 		}
-		return VALUES_ARRAY[Random.Range(0, 2)];
+		return VALUES_ARRAY[Random.Range(0, 3)];
 	}
 
 	/// <summary>

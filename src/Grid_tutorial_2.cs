@@ -137,7 +137,7 @@ public class Grid_tutorial_2 : MonoBehaviour
 		{
 			return VALUES_ARRAY[Random.Range(3, VALUES_ARRAY.Length)];
 		}
-		return VALUES_ARRAY[Random.Range(0, 2)];
+		return VALUES_ARRAY[Random.Range(0, 3)];
 	}
 
 	public static void RemoveOrDeselectTiles(int counter)

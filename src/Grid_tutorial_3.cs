@@ -132,8 +132,8 @@ public class Grid_tutorial_3 : MonoBehaviour
 			// upper bound.
 			return VALUES_ARRAY [Random.Range (3, VALUES_ARRAY.Length)];
 		}else{
-			// Upper bound 2 is exclusive, so only -3 or -2 can come out, never -1.
-			return VALUES_ARRAY [Random.Range (0, 2)];
+			// Upper bound 3 is exclusive, so -3, -2 or -1 comes out.
+			return VALUES_ARRAY [Random.Range (0, 3)];
 		}
 	}
 	/// <summary>
