@@ -947,14 +947,14 @@ public class Grid : MonoBehaviour {
     /// </summary>
     public void NextPosition(int lastPos)
     {
-        int[] array = vincles[lastPos];
+        int[] possibleNextPositions = vincles[lastPos];
         List<int> vinclesAvailable = new List<int>();
 
-        for (int i = 0; i < array.Length; i++)
+        for (int i = 0; i < possibleNextPositions.Length; i++)
         {
-            if (!TRACK_POSITION.Contains(array[i]))
+            if (!TRACK_POSITION.Contains(possibleNextPositions[i]))
             {
-                vinclesAvailable.Add(array[i]);
+                vinclesAvailable.Add(possibleNextPositions[i]);
             }
         }
 
@@ -975,14 +975,14 @@ public class Grid : MonoBehaviour {
     /// </summary>
     public bool CheckIfCanISelectCurrentFingerTile(int GridIndexLastElementSelected, int GridIndexActualFingerTile, List<int> selectedPositionList)
     {
-        int[] array = vincles[GridIndexLastElementSelected];
+        int[] possibleNextPositions = vincles[GridIndexLastElementSelected];
         List<int> availablePosition = new List<int>();
 
-        for (int i = 0; i < array.Length; i++)
+        for (int i = 0; i < possibleNextPositions.Length; i++)
         {
-            if (!selectedPositionList.Contains(array[i]))
+            if (!selectedPositionList.Contains(possibleNextPositions[i]))
             {
-                availablePosition.Add(array[i]);
+                availablePosition.Add(possibleNextPositions[i]);
             }
         }
 
@@ -1805,9 +1805,9 @@ public class Grid : MonoBehaviour {
         }
         else if (!selection.Contains(gridPos))
         {
-            int[] grin = vincles[selection[selection.Count -1]];
+            int[] possibleNextPositions = vincles[selection[selection.Count -1]];
             List<int> tmpList = new List<int>();
-            foreach (int val in grin)
+            foreach (int val in possibleNextPositions)
             {
                 if (!selection.Contains(val))
                 {
@@ -1840,16 +1840,16 @@ public class Grid : MonoBehaviour {
 
         print("selection 1 :" + selection.Count);
 
-        int indexAvaat = selection.Count - 1;
-        int lastScore = selection[selection.Count - 1];
-        int avatLastScore = selection[selection.Count - 2];
-        selection.RemoveAt(indexAvaat);
+        int lastIndex = selection.Count - 1;
+        int gridIndex = selection[selection.Count - 1];
+        int penultimeTile = selection[selection.Count - 2];
+        selection.RemoveAt(lastIndex);
         print("selection 1 :" + selection.Count);
         Points.DowngradeCurrentCounterSelectedTile();
-        Points.DrowngradeCurrentCalculator(grid[lastScore].GetComponent<Tile>().GetValue());
-        FindObjectOfType<Points>().SetCurrentCounterText(grid[avatLastScore].GetComponent<Tile>().GetValue());
-        grid[lastScore].GetComponent<Tile>().SetSelected(false);
-        grid[lastScore].GetComponent<SpriteRenderer>().sprite = (GameObject.Find("SpritesSelector").GetComponent<SpritesHandler>().ChangeSprite(grid[lastScore].GetComponent<Tile>().GetValue(), grid[lastScore].GetComponent<Tile>().GetIsSelected()));
+        Points.DrowngradeCurrentCalculator(grid[gridIndex].GetComponent<Tile>().GetValue());
+        FindObjectOfType<Points>().SetCurrentCounterText(grid[penultimeTile].GetComponent<Tile>().GetValue());
+        grid[gridIndex].GetComponent<Tile>().SetSelected(false);
+        grid[gridIndex].GetComponent<SpriteRenderer>().sprite = GameObject.Find("SpritesSelector").GetComponent<SpritesHandler>().ChangeSprite(grid[gridIndex].GetComponent<Tile>().GetValue(), grid[gridIndex].GetComponent<Tile>().GetIsSelected());
     }
 
     /// <summary>
@@ -1995,7 +1995,7 @@ public class Grid : MonoBehaviour {
                 }
                         
                 new_tile.GetComponent<Tile>().SetSelected(false);
-                new_tile.GetComponent<SpriteRenderer>().sprite = (GameObject.Find("SpritesSelector").GetComponent<SpritesHandler>().ChangeSprite(new_tile.GetComponent<Tile>().GetValue(), new_tile.GetComponent<Tile>().GetIsSelected()));
+                new_tile.GetComponent<SpriteRenderer>().sprite = GameObject.Find("SpritesSelector").GetComponent<SpritesHandler>().ChangeSprite(new_tile.GetComponent<Tile>().GetValue(), new_tile.GetComponent<Tile>().GetIsSelected());
                 new_tile.GetComponent<Tile>().transform.position = new Vector2(new_tile.GetComponent<Tile>().GetX(), new_tile.GetComponent<Tile>().GetY());
 
                 // Every tile starts with no bonus. ChooseBonusTile below may then set one on a
@@ -2015,7 +2015,7 @@ public class Grid : MonoBehaviour {
     /// </summary>
     public void CreateConnection()
     {
-        if(!(selection.Count > 1))
+        if(selection.Count <= 1)
         {
             return;
         }

@@ -49,18 +49,18 @@ public class Grid_tutorial : MonoBehaviour
 	
 	void Start()
 	{
-		int value = 0;
+		int colorIndex = 0;
 
 		if (PreferencesGetter.isNightThemeOn)
 		{
-			value = 0;
+			colorIndex = 0;
 		}
 		else
 		{
-			value = 1;
+			colorIndex = 1;
 		}
 
-		t.color = GameStatus.defaultColor[value];
+		t.color = GameStatus.defaultColor[colorIndex];
 
 		t.text = StringsHandler.tutorial_02_message1_list[LanguagesDetector.languageToUse];
 
@@ -239,14 +239,12 @@ public class Grid_tutorial : MonoBehaviour
 	/// </summary>
 	public float SetTile_X(int column)
 	{
-		float x = X_RANGE_ARRAY[column - 1];
-		return x;
+		return X_RANGE_ARRAY[column - 1];
 	}
 
 	public float SetTile_Y(int row)
 	{
-		float y = Y_RANGE_ARRAY[row - 1];
-		return y;
+		return Y_RANGE_ARRAY[row - 1];
 	}
 
 	/// <summary>
@@ -264,18 +262,18 @@ public class Grid_tutorial : MonoBehaviour
 		}
 		else if (!selection.Contains(gridPos))
 		{
-			int[] array_arround_string = vincles[selection[selection.Count - 1]];//make sure vector is completed
+			int[] possibleNextPositions = vincles[selection[selection.Count - 1]];//make sure vector is completed
 			List<int> ArrayArroundList = new List<int>();
 
 
 
 			//compruebo si todas las vinlges son vacías o no
-			foreach (int string_value in array_arround_string)
+			foreach (int pos in possibleNextPositions)
 			{
 
-				if (!selection.Contains(string_value))
+				if (!selection.Contains(pos))
 				{
-					ArrayArroundList.Add(string_value);
+					ArrayArroundList.Add(pos);
 				}
 
 			}
@@ -476,11 +474,11 @@ public class Grid_tutorial : MonoBehaviour
 
 
 		print("selection 1 :" + selection.Count);
-		int lasIndex = selection.Count - 1;
+		int lastIndex = selection.Count - 1;
 		int gridIndex = selection[selection.Count - 1];
 		int penultimeTile = selection[selection.Count - 2];
 
-		selection.RemoveAt(lasIndex);
+		selection.RemoveAt(lastIndex);
 		print("selection 1 :" + selection.Count);
 
 

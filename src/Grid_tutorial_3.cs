@@ -143,29 +143,29 @@ public class Grid_tutorial_3 : MonoBehaviour
 	/// </summary>
 	public static void RemoveOrDeselectTiles(int counter)
 	{
-		bool isTutorialMode = false; 
+		bool passedBonusTile = false; 
 		// Read before Clear below, because whether the chain went through tile 9 decides if the
 		// bonus moves to the timer.
 		if(selection.Contains(9)){
-			isTutorialMode = true;
+			passedBonusTile = true;
 		}
 		selection.Clear();
 		
 		//Connections sprites are removed
 		GameObject[] connections = GameObject.FindGameObjectsWithTag("Connection");
 		if(connections.Length > 0){
-			foreach (GameObject i in connections)
+			foreach (GameObject go in connections)
 			{
-				Destroy(i);
+				Destroy(go);
 			}
 		}
 		GameObject[] tiles = GameObject.FindGameObjectsWithTag("Tile");
-		bool isTutorialMode1 = false;
+		bool win = false;
 		if (counter== 3){
-			isTutorialMode1 = true;
+			win = true;
 		}
 		else{
-			isTutorialMode1 = false;
+			win = false;
 		}
 		if (counter != 3 || Points_tutorial3.currentCounterSelectedTile <= 1){
 			Points_tutorial3.ResetCurrentCounterSelectedTile();
@@ -186,14 +186,14 @@ public class Grid_tutorial_3 : MonoBehaviour
 			//pause
 			GameStatus.isPause = true;
 			//adding the time bonus
-			int tutorialIndex = 0;
+			int win_bouns_given_by_counter = 0;
 			// This total is collected but not used further below.
 			foreach (GameObject s in tiles)
 			{
 				//ading up bonus
-				tutorialIndex += s.GetComponent< Tile>().GetBonusTime();
+				win_bouns_given_by_counter += s.GetComponent< Tile>().GetBonusTime();
 			}
-			if (isTutorialMode)
+			if (passedBonusTile)
 			{
 				//USO el countdown Tutorial
 				GameObject.Find("Timer").GetComponent<Countdown_tutorial>().GrowTimeTut();
@@ -203,7 +203,7 @@ public class Grid_tutorial_3 : MonoBehaviour
 			}
 		}
 		//end of the game
-		if (isTutorialMode1)
+		if (win)
 		{
 			GameObject.Find("Grid").GetComponent<Grid_tutorial_3>().ChangeSceneWithDelay();
 		}
@@ -281,8 +281,8 @@ public class Grid_tutorial_3 : MonoBehaviour
 		int index = 0;
 		// y counts rows bottom-up because Y_RANGE_ARRAY grows from bottomColliderBoard, so
 		// position 0 is bottom-left.
-		for (int y = 0; y < 1+3; y++) {
-			for (int x = 0; x < 1+3; x++) {
+		for (int y = 0; y < 4; y++) {
+			for (int x = 0; x < 4; x++) {
 				GameObject temTile = Instantiate(tile,transform.position,Quaternion.identity) as GameObject;
 				int pos = grid.Count;
 				temTile.GetComponent<Tile>().SetGridPos(pos);
@@ -310,69 +310,69 @@ public class Grid_tutorial_3 : MonoBehaviour
 	/// </summary>
 	public void CreateConnection(){
 		if (selection.Count > 1){
-			int p1 = selection[selection.Count - 1];
-			int p2 = selection[selection.Count - 2];
-			int sub = p1 - p2;
-			if(sub == 1){
-				float xPos = grid[p1].transform.position.x - 80;
+			int currentPosition = selection[selection.Count - 1];
+			int lastPosition = selection[selection.Count - 2];
+			int subtract = currentPosition - lastPosition;
+			if(subtract == 1){
+				float xPos = grid[currentPosition].transform.position.x - 80;
 				GameObject tmpGO = Instantiate(connectionPref,new Vector3(xPos,
-				                                                          grid[p1].transform.position.y,
-				                                                          grid[p1].transform.position.z),Quaternion.identity) as GameObject;
+				                                                          grid[currentPosition].transform.position.y,
+				                                                          grid[currentPosition].transform.position.z),Quaternion.identity) as GameObject;
 				//add new element into connections List
 				connectionsList.Add(tmpGO);
-			}else if(sub == -1){
-				float xPos = grid[p1].transform.position.x + 80;
+			}else if(subtract == -1){
+				float xPos = grid[currentPosition].transform.position.x + 80;
 				GameObject tmpGO = Instantiate(connectionPref,new Vector3(xPos,
-				                                                          grid[p1].transform.position.y,
-				                                                          grid[p1].transform.position.z),Quaternion.identity) as GameObject;
+				                                                          grid[currentPosition].transform.position.y,
+				                                                          grid[currentPosition].transform.position.z),Quaternion.identity) as GameObject;
 				//add new element into connections List
 				connectionsList.Add(tmpGO);
-			}else if(sub == 4){
-				float yPos = grid[p1].transform.position.y - 80;
-				GameObject tmpGO = Instantiate(connectionPref,new Vector3(grid[p1].transform.position.x,
-				                                                          yPos,grid[p1].transform.position.z),Quaternion.Euler(0,0,90)) as GameObject;
+			}else if(subtract == 4){
+				float yPos = grid[currentPosition].transform.position.y - 80;
+				GameObject tmpGO = Instantiate(connectionPref,new Vector3(grid[currentPosition].transform.position.x,
+				                                                          yPos,grid[currentPosition].transform.position.z),Quaternion.Euler(0,0,90)) as GameObject;
 				//add new element into connections List
 				connectionsList.Add(tmpGO);
-			}else if(sub == -4){
-				float yPos = grid[p1].transform.position.y + 80;
-				GameObject tmpGO = Instantiate(connectionPref,new Vector3(grid[p1].transform.position.x,
-				                                                          yPos,grid[p1].transform.position.z),Quaternion.Euler(0,0,90)) as GameObject;
+			}else if(subtract == -4){
+				float yPos = grid[currentPosition].transform.position.y + 80;
+				GameObject tmpGO = Instantiate(connectionPref,new Vector3(grid[currentPosition].transform.position.x,
+				                                                          yPos,grid[currentPosition].transform.position.z),Quaternion.Euler(0,0,90)) as GameObject;
 				//add new element into connections List
 				connectionsList.Add(tmpGO);
-			}else if(sub == -3){
+			}else if(subtract == -3){
 				print (" This diagonal 1");
 				// This branch offsets from the previous tile rather than the newest one, unlike
 				// the other branches.
-				float xPos = grid[p2].transform.position.x + 80;
-				float yPos = grid[p2].transform.position.y - 80;
+				float xPos = grid[lastPosition].transform.position.x + 80;
+				float yPos = grid[lastPosition].transform.position.y - 80;
 				GameObject tmpGO = Instantiate(connectionPref3,new Vector3(xPos,
 				                                                           yPos,
-				                                                           grid[p1].transform.position.z),Quaternion.identity) as GameObject;
+				                                                           grid[currentPosition].transform.position.z),Quaternion.identity) as GameObject;
 				//add new element into connections List
 				connectionsList.Add(tmpGO);
-			}else if(sub == 3){
+			}else if(subtract == 3){
 				print (" This diagonal 2");
-				float xPos = grid[p1].transform.position.x + 80;
-				float yPos = grid[p1].transform.position.y - 80;
+				float xPos = grid[currentPosition].transform.position.x + 80;
+				float yPos = grid[currentPosition].transform.position.y - 80;
 				GameObject tmpGO = Instantiate(connectionPref3,new Vector3(xPos,
 				                                                           yPos,
-				                                                           grid[p1].transform.position.z),Quaternion.identity) as GameObject;
+				                                                           grid[currentPosition].transform.position.z),Quaternion.identity) as GameObject;
 				//add new element into connections List
 				connectionsList.Add(tmpGO);
-			}else if(sub == -5){
-				float xPos = grid[p1].transform.position.x + 80;
-				float yPos = grid[p1].transform.position.y + 80;
+			}else if(subtract == -5){
+				float xPos = grid[currentPosition].transform.position.x + 80;
+				float yPos = grid[currentPosition].transform.position.y + 80;
 				GameObject tmpGO = Instantiate(connectionPref2,new Vector3(xPos,
 				                                                           yPos,
-				                                                           grid[p1].transform.position.z),Quaternion.identity) as GameObject;
+				                                                           grid[currentPosition].transform.position.z),Quaternion.identity) as GameObject;
 				//add new element into connections List
 				connectionsList.Add(tmpGO);
-			}else if(sub == 5){
-				float xPos = grid[p1].transform.position.x - 80;
-				float yPos = grid[p1].transform.position.y - 80;
+			}else if(subtract == 5){
+				float xPos = grid[currentPosition].transform.position.x - 80;
+				float yPos = grid[currentPosition].transform.position.y - 80;
 				GameObject tmpGO = Instantiate(connectionPref2,new Vector3(xPos,
 				                                                           yPos,
-				                                                           grid[p1].transform.position.z),Quaternion.identity) as GameObject;
+				                                                           grid[currentPosition].transform.position.z),Quaternion.identity) as GameObject;
 				//add new element into connections List
 				connectionsList.Add(tmpGO);
 			}
@@ -382,9 +382,9 @@ public class Grid_tutorial_3 : MonoBehaviour
 	public void  DestoyAllConnection(){
 		GameObject[] connections = GameObject.FindGameObjectsWithTag("Connection");
 		if(connections.Length > 0){
-			foreach (GameObject i in connections)
+			foreach (GameObject go in connections)
 			{
-				Destroy(i);
+				Destroy(go);
 			}
 		}
 	}
@@ -406,20 +406,20 @@ public class Grid_tutorial_3 : MonoBehaviour
 
 		print ("selection 1 :" + selection.Count);
 		int index = selection.Count -1;
-		int itSelected = selection[selection.Count -1];
-		int itNotSelected = selection[selection.Count -2];
+		int gridIndex = selection[selection.Count -1];
+		int penultimeTile = selection[selection.Count -2];
 		selection.RemoveAt(index);
 		print ("selection 1 :" + selection.Count);
 
 
 		Points_tutorial3.DowngradeCurrentCounterSelectedTile();
-		Points_tutorial3.DrowngradeCurrentCalculator(grid [itSelected].GetComponent<Tile>().GetValue());
-		FindObjectOfType<Points_tutorial3>().SetCurrentCounterText(grid [itNotSelected].GetComponent<Tile>().GetValue());
+		Points_tutorial3.DrowngradeCurrentCalculator(grid [gridIndex].GetComponent<Tile>().GetValue());
+		FindObjectOfType<Points_tutorial3>().SetCurrentCounterText(grid [penultimeTile].GetComponent<Tile>().GetValue());
 		//Deselect form grid
-		grid [itSelected].GetComponent<Tile> ().SetSelected (false);
-		grid [itSelected].GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("SpritesSelector").GetComponent<SpritesHandler> ().ChangeSprite (
-			grid [itSelected].GetComponent<Tile> ().GetValue (),
-			grid [itSelected].GetComponent<Tile> ().GetIsSelected ());
+		grid [gridIndex].GetComponent<Tile> ().SetSelected (false);
+		grid [gridIndex].GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("SpritesSelector").GetComponent<SpritesHandler> ().ChangeSprite (
+			grid [gridIndex].GetComponent<Tile> ().GetValue (),
+			grid [gridIndex].GetComponent<Tile> ().GetIsSelected ());
 		
 	}
 	
@@ -427,14 +427,14 @@ public class Grid_tutorial_3 : MonoBehaviour
 	/// Backing up is allowed only onto the tile just before the last one, i.e. retracing one step.
 	/// </summary>
 	public bool CanRemoveLastTileSelection(int gridPos){
-		bool haveBeenRemoved = false;
+		bool can = false;
 		if(selection.Count > 1){
 			if(selection.Contains(gridPos)){
 				if(selection[selection.Count - 2 ] == gridPos){
-					haveBeenRemoved = true;
+					can = true;
 				}
 			}
 		}
-		return haveBeenRemoved;
+		return can;
 	}
 }
