@@ -62,8 +62,8 @@ public class DialogPowerUnLocked : MonoBehaviour {
 		toolSkip.SetActive (isVisible);
 		toolMultiply.SetActive (isVisible);
 	}
-	public void AutoShow(string powered){
-		ShowDialog (powered);
+	public void AutoShow(string powerClicked){
+		ShowDialog (powerClicked);
 	}
 
 	public void OnContinuePressed(){

@@ -99,15 +99,15 @@ public class LoseThemeSetter: MonoBehaviour {
 		
 		// Icon arrays are read one slot past the theme index, e.g. theme 0 reads slot 1, so they
 		// need at least indexColor + 2 entries.
-		int secondaryIndex = indexColor + 1;
-		icon_leaderboard.sprite = sprites_leaderBoardIcon [secondaryIndex];
+		int iconIndex = indexColor + 1;
+		icon_leaderboard.sprite = sprites_leaderBoardIcon [iconIndex];
 		
 		// achievement button sprites
 		achievementButton.image.sprite = sprites_roundBT[indexSecondary];
 		// Shares the leaderboard state, so both round buttons press the same way.
 		achievementButton.spriteState = leaderboardButtonSprite;
 		
-		icon_achievement.sprite = sprites_achievementIcon [secondaryIndex];
+		icon_achievement.sprite = sprites_achievementIcon [iconIndex];
 		
 		// share button sprites
 		SpriteState shareButtonSprite = new SpriteState ();

@@ -51,7 +51,6 @@ public class Options_UI_textSetter : MonoBehaviour
 		// When isNoAds is true, bt_feedBack keeps the text it already has.
 		if (!PreferencesGetter.isNoAds) {
 			bt_feedBack.text = StringsHandler.bt_noads_list [LanguagesDetector.languageToUse];
-		} else {
 		}
 		bt_rateFiveStars.text = StringsHandler.bt_rate_list [LanguagesDetector.languageToUse];
 	

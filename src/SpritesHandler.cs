@@ -51,14 +51,14 @@ public class SpritesHandler : MonoBehaviour {
 	/// </summary>
 	public Sprite ChangeSprite(int value, bool isSelected)
 	{
-		int tmp = value;
+		int absValue = value;
 		int index = 0;
 		if (value < 0) {
-			tmp*=(-1);
+			absValue*=(-1);
 		}
 
 		// Absolute values outside 1..18, including 0, keep index 0 and show the sprite for 1.
-		switch(tmp)
+		switch(absValue)
 		{
 			case 1:
 				index = 0;

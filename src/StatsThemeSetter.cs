@@ -67,9 +67,9 @@ public class StatsThemeSetter: MonoBehaviour {
 
 		// Leaderboard and achievement icons read one slot past the theme index, so theme 0 uses
 		// slot 1.
-		int secondaryIndex = indexColor + 1;
-		icon_leaderboard.sprite = image_leaderboard [secondaryIndex];
-		icon_achievement.sprite = image_achievement [secondaryIndex];
+		int iconIndex = indexColor + 1;
+		icon_leaderboard.sprite = image_leaderboard [iconIndex];
+		icon_achievement.sprite = image_achievement [iconIndex];
 
 		// Both carets share one sprite.
 		icon_caret1.sprite = image_caret [indexColor];

@@ -47,16 +47,14 @@ public class Tile : MonoBehaviour {
             {
                 if (GameStatus.target == 1)
                 {
-                    bool canLast = GameObject.Find("Grid").GetComponent<Grid_tutorial>().CanRemoveLastTileSelection(gridPos);
-                    if (canLast == true)
+                    if (GameObject.Find("Grid").GetComponent<Grid_tutorial>().CanRemoveLastTileSelection(gridPos))
                     {
                         GameObject.Find("Grid").GetComponent<Grid_tutorial>().RemovibleFromIfPossibleSelection(gridPos); //METHOD TO REMOVE FROM SELECTED PIECES
                     }
                 }
                 else if (GameStatus.target == 2)
                 {
-                    bool canLast = GameObject.Find("Grid").GetComponent<Grid_tutorial_2>().CanRemoveLastTileSelection(gridPos);
-                    if (canLast == true)
+                    if (GameObject.Find("Grid").GetComponent<Grid_tutorial_2>().CanRemoveLastTileSelection(gridPos))
                     {
                         GameObject.Find("Grid").GetComponent<Grid_tutorial_2>().RemovibleFromIfPossibleSelection(gridPos); //METHOD TO REMOVE FROM SELECTED PIECES
                     }
@@ -64,8 +62,7 @@ public class Tile : MonoBehaviour {
                 }
                 else if (GameStatus.target == 3)
                 {
-                    bool canLast = GameObject.Find("Grid").GetComponent<Grid_tutorial_3>().CanRemoveLastTileSelection(gridPos);
-                    if (canLast == true)
+                    if (GameObject.Find("Grid").GetComponent<Grid_tutorial_3>().CanRemoveLastTileSelection(gridPos))
                     {
                         GameObject.Find("Grid").GetComponent<Grid_tutorial_3>().RemovibleFromIfPossibleSelection(gridPos); //METHOD TO REMOVE FROM SELECTED PIECES
                     }
@@ -73,8 +70,7 @@ public class Tile : MonoBehaviour {
             }
             else
             {
-                bool canLast = GameObject.Find("Grid").GetComponent<Grid>().CanRemoveLastTileSelection(gridPos);
-                if (canLast == true)
+                if (GameObject.Find("Grid").GetComponent<Grid>().CanRemoveLastTileSelection(gridPos))
                 {
                     GameObject.Find("Grid").GetComponent<Grid>().RemovibleFromIfPossibleSelection(gridPos); //METHOD TO REMOVE FROM SELECTED PIECES
                 }

@@ -89,7 +89,7 @@ public class animationUIController_lose : MonoBehaviour {
 				// cup shakes after 0.5 s.
 				if (textToLabel.Equals (string.Empty)) {
 						this.cup.SetActive (false);
-						textGameOver.text = GameStatus.gameOverLabelDefault.ToString ();
+						textGameOver.text = GameStatus.gameOverLabelDefault;
 						textGameOver.color = GameStatus.defaultColor [this.indexColor];
 						textPoints.color = GameStatus.defaultColor [this.indexColor];
 				} else {

@@ -32,8 +32,7 @@ public class animationUIController_tutorial01 : MonoBehaviour {
 						this.indexColor = 1;
 				}
 				this.messageTXT.GetComponent<Text> ().color = GameStatus.defaultColor [this.indexColor];
-				Button startBtButton = this.startBT.GetComponent<Button> ();
-				this.SetButtonUI (startBtButton);
+				this.SetButtonUI (this.startBT.GetComponent<Button> ());
 		}
 
 		public void SetSceneToLoad(string scene) {
@@ -60,8 +59,7 @@ public class animationUIController_tutorial01 : MonoBehaviour {
 		/// 1, the day theme sprites 2 and 3, and each pressed sprite is the next index.
 		/// </summary>
 		public void SetButtonUI(Button bt) {
-				SpriteState st;
-				st = new SpriteState();
+				SpriteState st = new SpriteState();
 				int indexSprite = this.indexColor;
 				if (indexSprite == 1) {
 						indexSprite = 2;

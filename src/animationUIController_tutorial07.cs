@@ -33,8 +33,7 @@ public class animationUIController_tutorial07 : MonoBehaviour {
 		}
 
 		messageTXT.GetComponent<Text> ().color = GameStatus.defaultColor [indexColor];
-		Button buttonPlay = startBT.GetComponent<Button> ();
-		SetButtonUI(buttonPlay);
+		SetButtonUI(startBT.GetComponent<Button> ());
 	}
 
 
@@ -67,8 +66,7 @@ public class animationUIController_tutorial07 : MonoBehaviour {
 		// to the main menu whether or not they connect.
 		if (Singleton<SocialManager>.Instance.isSigned() == false)
         {
-            GameObject dialogConnect;
-            dialogConnect = GameObject.Find("DialogConnect");
+            GameObject dialogConnect = GameObject.Find("DialogConnect");
 
             pan.SetActive(true);
 
@@ -82,8 +80,7 @@ public class animationUIController_tutorial07 : MonoBehaviour {
 
     }
     public void removeMenu(){
-        GameObject dialogConnect;
-        dialogConnect = GameObject.Find("DialogConnect");
+        GameObject dialogConnect = GameObject.Find("DialogConnect");
         fadePanel.gameObject.GetComponent<Animator>().SetTrigger("fade_in");
         dialogConnect.GetComponent<Animator>().SetTrigger("disappear");
         // The 0.25 second delay lets the dialog's disappear animation start before the scene

@@ -18,14 +18,12 @@ public class hand_Pause_Controller : MonoBehaviour {
 	public void ShowMessage()
 	{
 		// Needs an active object named "message" with an Animator that has a "message_in" trigger.
-		GameObject g = GameObject.Find ("message");
-		g.GetComponent<Animator>().SetTrigger("message_in");
+		GameObject.Find ("message").GetComponent<Animator>().SetTrigger("message_in");
 	}
 
 	public void StartCountDownTimer()
 	{
 		// Needs an active object named "Timer" with a Countdown_tutorial.
-		GameObject g = GameObject.Find ("Timer");
-		g.GetComponent<Countdown_tutorial> ().StartCountDown ();
+		GameObject.Find ("Timer").GetComponent<Countdown_tutorial> ().StartCountDown ();
 	}
 }
