@@ -1,5 +1,4 @@
 using UnityEngine;
-using System;
 
 /// <summary>
 /// Static wrapper over PlayerPrefs. Every getter relies on PlayerPrefs.GetInt returning 0 for a key
@@ -112,18 +111,18 @@ public class PlayerPrefsManager : MonoBehaviour {
 	public static void SetMusicStatus(){
 		// Toggles music. The stored value is inverted: 1 means off, 0 means on. When music is on,
 		// this writes 1, which turns it off.
-		int isMusicOn = (Boolean.Parse(!GetIsMusicOn()+"")) ? 0 : 1;
-		PlayerPrefs.SetInt (MUSIC_ON, isMusicOn);
+		int musicOff = (!GetIsMusicOn()) ? 0 : 1;
+		PlayerPrefs.SetInt (MUSIC_ON, musicOff);
 	}
 	public static void SetSoundStatus(){
 		// Same inverted encoding as music: 1 stored means sound off.
-		int isSoundOn = (Boolean.Parse(!GetIsSoundOn()+"")) ? 0 : 1;
-		PlayerPrefs.SetInt (SOUND_ON, isSoundOn);
+		int soundOff = (!GetIsSoundOn()) ? 0 : 1;
+		PlayerPrefs.SetInt (SOUND_ON, soundOff);
 	}
 	public static void SetWantLogin(){
 		// Same inverted encoding: 1 stored means the player does not want to log in.
-		int wantLogin = (Boolean.Parse(!GetWantLogin()+"")) ? 0 : 1;
-		PlayerPrefs.SetInt (WANT_LOGIN, wantLogin);
+		int loginDeclined = (!GetWantLogin()) ? 0 : 1;
+		PlayerPrefs.SetInt (WANT_LOGIN, loginDeclined);
 	}
 	public static void SetLoginStatus(bool isOn){
 		// Unlike the toggles above, login status uses direct encoding: 1 means on.
@@ -133,8 +132,8 @@ public class PlayerPrefsManager : MonoBehaviour {
 	public static void SetNightThemeStatus(){
 		// Inverted encoding: 1 stored means the night theme is off, so a fresh install starts with
 		// the night theme on.
-		int ntEnabled = (Boolean.Parse(!GetIsNightThemeOn()+"")) ? 0 : 1;
-		PlayerPrefs.SetInt (NIGHT_ON, ntEnabled);
+		int nightThemeOff = (!GetIsNightThemeOn()) ? 0 : 1;
+		PlayerPrefs.SetInt (NIGHT_ON, nightThemeOff);
 	}
 	/// <summary>
 	/// Bonus unlocks are one-way. Nothing here writes 0 back.
